@@ -370,6 +370,55 @@ namespace ZendaZa
         }
 		#endregion
 
+		/// <summary>
+		/// The main entry point for the application.
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new Form1());
+		}
+
+        // Example of usage of Connect() method.
+        private void buttonConnect_Click(object sender, System.EventArgs e)
+        {
+            int usbid;
+
+            listBoxInfo.Items.Clear();
+            listBoxInfo2.Items.Clear();
+
+            listBoxInfo.Items.Add("DEVICE 1");
+
+            // Call of Connect() with the USBID and check the return value.
+            if (int.TryParse(textUSBID.Text, out usbid) == true && velvomexDevice.Connect(usbid) == true)
+            {
+                listBoxInfo2.Items.Add(" ");
+                listBoxInfo2.Items.Add("Device has been connected.");
+            }
+            else
+            {
+                listBoxInfo2.Items.Add("Error has been detected.");
+            }
+
+            // Second device.
+            if (checkBoxUSBID2.Checked == true)
+            {
+                listBoxInfo.Items.Add(" ");
+                listBoxInfo2.Items.Add(" ");
+                listBoxInfo.Items.Add("DEVICE 2");
+
+                // Call of Connect() by the second device with its USBID and check the return value.
+                if (int.TryParse(textUSBID2.Text, out usbid) == true && velvomexDevice2.Connect(usbid) == true)
+                {
+                    listBoxInfo2.Items.Add("Device has been connected.");
+                }
+                else
+                {
+                    listBoxInfo2.Items.Add("Error has been detected.");
+                }
+            }
+        }
+
         // Example of usage of EnableProtect() method.
         private void buttonEnableProtect_Click(object sender, System.EventArgs e)
         {
@@ -569,6 +618,165 @@ namespace ZendaZa
 
                     listBoxInfo.Items.Add(" ");
                     listBoxInfo.Items.Add(" ");
+                }
+                else
+                {
+                    listBoxInfo2.Items.Add("Error has been detected.");
+                }
+            }
+        }
+
+        // Example of usage of SetMainValue() and GetWriteValue() methods.
+        private void buttonSetMainValue_Click(object sender, System.EventArgs e)
+        {
+            int value;
+            bool isNumber = int.TryParse(textMainValue.Text, out value);
+
+            listBoxInfo.Items.Clear();
+            listBoxInfo2.Items.Clear();
+
+            listBoxInfo.Items.Add("DEVICE 1");
+
+            // Call of SetMainValue() with the value and the Write Value box and check the return value.
+            if (isNumber == true && velvomexDevice.SetMainValue(value, checkBoxSetMainValue.Checked) == true)
+            {
+                listBoxInfo2.Items.Add(" ");
+                listBoxInfo2.Items.Add("Main value has been set.");
+            }
+            else
+            {
+                listBoxInfo2.Items.Add("Error has been detected.");
+            }
+
+            // Second device.
+            if (checkBoxUSBID2.Checked == true)
+            {
+                listBoxInfo.Items.Add(" ");
+                listBoxInfo2.Items.Add(" ");
+                listBoxInfo.Items.Add("DEVICE 2");
+
+                // Call of SetMainValue() by the second device and check the return value.
+                if (isNumber == true && velvomexDevice2.SetMainValue(value, checkBoxSetMainValue.Checked) == true)
+                {
+                    listBoxInfo2.Items.Add("Main value has been set.");
+                }
+                else
+                {
+                    listBoxInfo2.Items.Add("Error has been detected.");
+                }
+            }
+        }
+
+        private void buttonGetWriteValue_Click(object sender, System.EventArgs e)
+        {
+            int value;
+
+            listBoxInfo.Items.Clear();
+            listBoxInfo2.Items.Clear();
+
+            listBoxInfo.Items.Add("DEVICE 1");
+
+            // Call of GetWriteValue() and check the return value.
+            if (velvomexDevice.GetWriteValue(out value) == true)
+            {
+                listBoxInfo2.Items.Add(" ");
+                listBoxInfo2.Items.Add("Write value: " + value);
+            }
+            else
+            {
+                listBoxInfo2.Items.Add("Error has been detected.");
+            }
+
+            // Second device.
+            if (checkBoxUSBID2.Checked == true)
+            {
+                listBoxInfo.Items.Add(" ");
+                listBoxInfo2.Items.Add(" ");
+                listBoxInfo.Items.Add("DEVICE 2");
+
+                // Call of GetWriteValue() by the second device and check the return value.
+                if (velvomexDevice2.GetWriteValue(out value) == true)
+                {
+                    listBoxInfo2.Items.Add("Write value: " + value);
+                }
+                else
+                {
+                    listBoxInfo2.Items.Add("Error has been detected.");
+                }
+            }
+        }
+
+        // Example of usage of GetTemperature() and GetExternalInput() methods.
+        private void buttonGetTemperature_Click(object sender, System.EventArgs e)
+        {
+            double temperature;
+
+            listBoxInfo.Items.Clear();
+            listBoxInfo2.Items.Clear();
+
+            listBoxInfo.Items.Add("DEVICE 1");
+
+            // Call of GetTemperature() and check the return value.
+            if (velvomexDevice.GetTemperature(out temperature) == true)
+            {
+                listBoxInfo2.Items.Add(" ");
+                listBoxInfo2.Items.Add("Temperature: " + temperature + " °C");
+            }
+            else
+            {
+                listBoxInfo2.Items.Add("Error has been detected.");
+            }
+
+            // Second device.
+            if (checkBoxUSBID2.Checked == true)
+            {
+                listBoxInfo.Items.Add(" ");
+                listBoxInfo2.Items.Add(" ");
+                listBoxInfo.Items.Add("DEVICE 2");
+
+                // Call of GetTemperature() by the second device and check the return value.
+                if (velvomexDevice2.GetTemperature(out temperature) == true)
+                {
+                    listBoxInfo2.Items.Add("Temperature: " + temperature + " °C");
+                }
+                else
+                {
+                    listBoxInfo2.Items.Add("Error has been detected.");
+                }
+            }
+        }
+
+        private void buttonGetExternalInput_Click(object sender, System.EventArgs e)
+        {
+            bool input;
+
+            listBoxInfo.Items.Clear();
+            listBoxInfo2.Items.Clear();
+
+            listBoxInfo.Items.Add("DEVICE 1");
+
+            // Call of GetExternalInput() and check the return value.
+            if (velvomexDevice.GetExternalInput(out input) == true)
+            {
+                listBoxInfo2.Items.Add(" ");
+                listBoxInfo2.Items.Add("External input: " + (input == true ? "ON" : "OFF"));
+            }
+            else
+            {
+                listBoxInfo2.Items.Add("Error has been detected.");
+            }
+
+            // Second device.
+            if (checkBoxUSBID2.Checked == true)
+            {
+                listBoxInfo.Items.Add(" ");
+                listBoxInfo2.Items.Add(" ");
+                listBoxInfo.Items.Add("DEVICE 2");
+
+                // Call of GetExternalInput() by the second device and check the return value.
+                if (velvomexDevice2.GetExternalInput(out input) == true)
+                {
+                    listBoxInfo2.Items.Add("External input: " + (input == true ? "ON" : "OFF"));
                 }
                 else
                 {
